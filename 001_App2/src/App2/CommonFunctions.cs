@@ -1,0 +1,85 @@
+using System;
+using Android.Content;
+using Android.Net;
+using Android.Support.V4.App;
+using Android.Support.V4.Widget;
+using Android.Support.Design.Widget;
+using Android.Widget;
+using Android.OS;
+using Android.Support.Design;
+using Android.App;
+
+namespace App2
+{
+	/// <summary>
+	/// Shared menu and drawer handling, called by each activity so the same ids lead to the same
+	/// action.
+	/// </summary>
+	class CommonFunctions
+	{
+		internal static bool OptionsItemSelected(int id,Context context)
+		{
+			if (id == Resource.Id.action_exit)
+			{
+				try
+				{
+					// The market scheme opens the store app; when no app handles it the start
+					// throws and the web store page is opened instead.
+					context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://search?q=pub:Sample+Studio")));
+				}
+				catch
+				{
+					context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("http://play.google.com/store/search?q=pub:Sample+Studio")));
+				}
+
+			}
+
+			// Always reports the item as handled, even for ids other than action_exit.
+			return true;
+		}
+
+		internal static Intent NavigationItemSelected(Context context,Intent intent,String id,Activity activity)
+		{
+			
+			// Drawer titles map to the "type" extra read in OnCreate; Ghazals and Inspirational
+			// send the differing values "Ghazal" and "Inspiration".
+			if (id=="Attitude")
+			{
+				intent.PutExtra("type", "Attitude");
+			}
+			else if (id == "Romantic")
+			{
+				intent.PutExtra("type", "Romantic");
+			}
+			else if (id == "Sad")
+			{
+				intent.PutExtra("type", "Sad");
+			}
+			else if (id == "Ghazals")
+			{
+				intent.PutExtra("type", "Ghazal");
+			}
+			else if (id == "Inspirational")
+			{
+				intent.PutExtra("type", "Inspiration");
+			}
+			else if (id == "Privacy Policy")
+			{
+				context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://sample-app.example/privacy-policy")));
+			}
+
+			// Every id but Exit starts the passed intent, including Privacy Policy and unknown
+			// titles, which start it with no type.
+			if (id == "Exit")
+			{
+				activity.FinishAffinity();
+			}
+			else
+			{
+				context.StartActivity(intent);
+			}
+
+			return intent;
+		}
+	}
+}
