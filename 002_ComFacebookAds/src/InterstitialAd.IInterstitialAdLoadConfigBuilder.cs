@@ -268,6 +268,10 @@ namespace Com.Facebook.Ads {
 			}
 		}
 
+		[Register ("com/facebook/ads/InterstitialAd$InterstitialLoadAdConfig", "", "Com.Facebook.Ads.InterstitialAd/IInterstitialLoadAdConfigInvoker")]
+		public interface IInterstitialLoadAdConfig : IAdLoadAdConfig, IJavaObject {
+		}
+
 		/// <summary>
 		/// Wraps Java load configs that have no managed implementation; it adds no members beyond
 		/// handle validation and class tracking.

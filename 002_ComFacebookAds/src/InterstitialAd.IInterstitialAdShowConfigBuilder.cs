@@ -109,6 +109,11 @@ namespace Com.Facebook.Ads
             }
         }
 
+        [Register ("com/facebook/ads/InterstitialAd$InterstitialShowAdConfig", "", "Com.Facebook.Ads.InterstitialAd/IInterstitialShowAdConfigInvoker")]
+        public interface IInterstitialShowAdConfig : IFullScreenAdShowAdConfig, IJavaObject
+        {
+        }
+
         /// <summary>
         /// Fallback wrapper for Java show configs; it only validates the type and holds a class
         /// reference.

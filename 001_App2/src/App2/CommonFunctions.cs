@@ -8,6 +8,7 @@ using Android.Widget;
 using Android.OS;
 using Android.Support.Design;
 using Android.App;
+using Com.Facebook.Ads;
 
 namespace App2
 {
@@ -17,6 +18,18 @@ namespace App2
 	/// </summary>
 	class CommonFunctions
 	{
+		/// <summary>
+		/// Puts the Audience Network banner into the layout's banner container and loads it; each
+		/// activity keeps the returned view in its adView field.
+		/// </summary>
+		internal static AdView ShowBanner(Activity activity)
+		{
+			var adView = new AdView(activity, "YOUR_PLACEMENT_ID", AdSize.BannerHeight50);
+			activity.FindViewById<LinearLayout>(Resource.Id.banner_container).AddView(adView);
+			adView.LoadAd();
+			return adView;
+		}
+
 		internal static bool OptionsItemSelected(int id,Context context)
 		{
 			if (id == Resource.Id.action_exit)

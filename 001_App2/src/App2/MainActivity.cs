@@ -33,6 +33,12 @@ namespace App2
         private InterstitialAd interstitialAd;
         private AdView adView;
         StartAppAd ad;
+
+        void ShowBanner()
+        {
+            adView = CommonFunctions.ShowBanner(this);
+        }
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
 
@@ -112,6 +118,7 @@ namespace App2
             int interval = 0;
             bottomMenu1.MenuItemClick += (sender, e) => {
                 interval++;
+                CheckInterval(interval);
                 // The index is re-read from the label each click, so the label is the only store
                 // of the current position; writes below drop the "Image#" prefix, which the
                 // Replace tolerates.
@@ -281,7 +288,7 @@ namespace App2
 
 			// Drawer choices open SecondActivity; CommonFunctions adds the category and starts it,
 			// or ends the task on Exit.
-			Intent intent = new Intent(this, typeof(global::App.SecondActivity));
+			Intent intent = new Intent(this, typeof(App.SecondActivity));
 
 	     	CommonFunctions.NavigationItemSelected(this,intent,item.TitleFormatted.ToString(),this);
 
