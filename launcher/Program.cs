@@ -58,8 +58,8 @@ void Walk (View view, string indent)
 		Com.Facebook.Ads.AdView => "Audience Network banner",
 		_ => null,
 	};
-	if (view.Id != 0 || text != null)
-		Console.WriteLine (indent + (view.Id == 0 ? "" : Device.Top.Resources.GetResourceEntryName (view.Id)) + text);
+	if (view.Id != -1 || text != null)
+		Console.WriteLine (indent + (view.Id == -1 ? "" : Device.Top.Resources.GetResourceEntryName (view.Id)) + text);
 	if (view is RecyclerView grid)
 		for (int i = 0; i < grid.ChildCount; i++)
 			Console.WriteLine ($"{indent}  cell {i}: {Cell (grid.GetChildAt (i))}");

@@ -21,7 +21,7 @@ namespace Android.Views {
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Context Context { get; internal set; }
-		public int Id { get; set; }
+		public int Id { get; set; } = -1;
 		public event EventHandler Click;
 
 		public bool PerformClick ()
