@@ -27,7 +27,7 @@ while (Device.Top != null && (line = Console.ReadLine ()) != null) {
 		case "item": top.FindViewById<RecyclerView> (Resource.Id.recycler_view2).GetChildAt (int.Parse (arg)).PerformClick (); break;
 		case "menu": top.FindViewById<ActionMenuView> (Resource.Id.bottom_menu).Menu.Perform (arg); break;
 		case "nav": top.FindViewById<NavigationView> (Resource.Id.nav_view).Menu.Perform (arg); break;
-		case "option": top.OptionsMenu.Perform (arg); break;
+		case "option": top.OptionsMenu.PerformIdentifierAction (top.Resources.GetIdentifier (arg, "id", null), MenuPerformFlags.None); break;
 		case "drawer": top.FindViewById<DrawerLayout> (Resource.Id.drawer_layout).OpenDrawer (GravityCompat.Start); break;
 		case "back": top.OnBackPressed (); break;
 		default: throw new FormatException ();

@@ -1,8 +1,8 @@
 // Stand-in for Android's views and widgets and the support libraries (AppCompat, RecyclerView,
 // CardView, Design, DrawerLayout), as the app calls them. Layouts inflate into real view trees from
 // the app's layout files, with the classes that their [Register] names give; menus fill from the
-// menu files. Nothing is drawn: a view keeps what it was given, and Menu.Perform stands for a
-// person's tap on a menu item.
+// menu files. Nothing is drawn: a view keeps what it was given, and Menu.Perform and
+// PerformIdentifierAction stand for a person's tap on a menu item.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -84,7 +84,11 @@ namespace Android.Views {
 	}
 
 	public interface IMenu : IJavaObject {
+		bool PerformIdentifierAction (int id, MenuPerformFlags flags);
 	}
+
+	[Flags]
+	public enum MenuPerformFlags { None = 0 }
 
 	public interface IMenuItem : IJavaObject {
 		int ItemId { get; }
@@ -95,13 +99,13 @@ namespace Android.Views {
 	public class Menu (Func<IMenuItem, bool> select) : Java.Lang.Object, IMenu {
 		public List<MenuItem> Items { get; } = new ();
 
-		/// <summary>A person's tap on the item with this title or id name.</summary>
-		public bool Perform (string titleOrId) => select (Items.First (i => i.Title == titleOrId || i.Name == titleOrId));
+		/// <summary>A person's tap on the item with this title.</summary>
+		public bool Perform (string title) => select (Items.First (i => i.Title == title));
+		public bool PerformIdentifierAction (int id, MenuPerformFlags flags) => select (Items.First (i => i.ItemId == id));
 	}
 
-	public class MenuItem (int id, string name, string title) : Java.Lang.Object, IMenuItem {
+	public class MenuItem (int id, string title) : Java.Lang.Object, IMenuItem {
 		public int ItemId => id;
-		public string Name => name;
 		public string Title => title;
 		public ICharSequence TitleFormatted => new Java.Lang.String (title);
 	}
@@ -111,7 +115,7 @@ namespace Android.Views {
 		{
 			foreach (var e in Resources.App.Xml (menuRes).Elements ("item")) {
 				var id = Resources.Attr (e, "id");
-				((Menu) menu).Items.Add (new MenuItem (id == null ? 0 : Resources.App.Id (id), id?.Split ('/') [1], Resources.App.Text (Resources.Attr (e, "title"))));
+				((Menu) menu).Items.Add (new MenuItem (id == null ? 0 : Resources.App.Id (id), Resources.App.Text (Resources.Attr (e, "title"))));
 			}
 		}
 	}

@@ -125,11 +125,11 @@ namespace App2.Tests {
 		{
 			string [] expected = { "no app for market://search?q=pub:Sample+Studio", "browser: http://play.google.com/store/search?q=pub:Sample+Studio" };
 			Home ();
-			Assert.True (Device.Top.OptionsMenu.Perform ("action_exit"));
+			Assert.True (Device.Top.OptionsMenu.PerformIdentifierAction (Resource.Id.action_exit, Android.Views.MenuPerformFlags.None));
 			Assert.Equal (expected, Device.Log.TakeLast (2));
 			Tap (Resource.Id.card_view_F);
 			Grid.GetChildAt (0).PerformClick ();
-			Device.Top.OptionsMenu.Perform ("action_exit");
+			Device.Top.OptionsMenu.PerformIdentifierAction (Resource.Id.action_exit, Android.Views.MenuPerformFlags.None);
 			Assert.Equal (expected, Device.Log.TakeLast (2));
 		}
 
