@@ -119,7 +119,7 @@ namespace Android.Runtime {
 		/// whose [Register] carries that name and signature, its arguments turned back into .NET
 		/// objects. A null target, such as a listener that was never set, takes no call.
 		/// </summary>
-		public static object Call (object target, string member, params object [] args)
+		internal static object Call (object target, string member, params object [] args)
 		{
 			if (target == null)
 				return null;
