@@ -250,9 +250,12 @@ namespace Android.Content.Res {
 		}
 	}
 
+	/// <summary>Once recycled, it answers no more calls, as on a device.</summary>
 	public class TypedArray (int [] resourceIds) : Java.Lang.Object {
-		public int GetResourceId (int index, int defValue) => index >= 0 && index < resourceIds.Length ? resourceIds [index] : defValue;
-		public int Length () => resourceIds.Length;
+		int [] Ids => resourceIds ?? throw new InvalidOperationException ("Cannot make calls to a recycled instance!");
+		public int GetResourceId (int index, int defValue) => index >= 0 && index < Ids.Length ? Ids [index] : defValue;
+		public int Length () => Ids.Length;
+		public void Recycle () => resourceIds = null;
 	}
 }
 

@@ -235,7 +235,11 @@ namespace Android.Support.V7.Widget {
 
 		public Adapter GetAdapter () => adapter;
 		public LayoutManager GetLayoutManager () => layout;
-		public void SetAdapter (Adapter adapter) => Fill (this.adapter = adapter, layout);
+		public void SetAdapter (Adapter adapter)
+		{
+			this.adapter?.OnDetachedFromRecyclerView (this);
+			Fill (this.adapter = adapter, layout);
+		}
 		public void SetLayoutManager (LayoutManager layout) => Fill (adapter, this.layout = layout);
 
 		void Fill (Adapter adapter, LayoutManager layout)
@@ -252,6 +256,7 @@ namespace Android.Support.V7.Widget {
 			public abstract int ItemCount { get; }
 			public abstract ViewHolder OnCreateViewHolder (ViewGroup parent, int viewType);
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
+			public virtual void OnDetachedFromRecyclerView (RecyclerView recyclerView) { }
 		}
 
 		public abstract class ViewHolder (View itemView) : Java.Lang.Object {

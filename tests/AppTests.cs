@@ -108,14 +108,13 @@ namespace App2.Tests {
 		}
 
 		[Fact]
-		public void PrivacyPolicyOpensThePageAndAGridAndExitClosesTheApp ()
+		public void PrivacyPolicyOpensOnlyThePageAndExitClosesTheApp ()
 		{
 			OpenPicture (Resource.Id.card_view_R2, 0);
 			Nav ("Privacy Policy");
-			Assert.Contains ("browser: https://sample-app.example/privacy-policy", Device.Log);
-			Assert.IsType<App.SecondActivity> (Device.Top);
-			Assert.Null (Device.Top.Intent.GetStringExtra ("type"));
-			Assert.Equal (4, Device.Stack.Count);
+			Assert.Equal ("browser: https://sample-app.example/privacy-policy", Device.Log.Last ());
+			Assert.IsType<MainActivity> (Device.Top);
+			Assert.Equal (3, Device.Stack.Count);
 			Nav ("Exit");
 			Assert.Empty (Device.Stack);
 		}

@@ -81,13 +81,13 @@ namespace App2
 				context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://sample-app.example/privacy-policy")));
 			}
 
-			// Every id but Exit starts the passed intent, including Privacy Policy and unknown
+			// Every id but Exit and Privacy Policy starts the passed intent, including unknown
 			// titles, which start it with no type.
 			if (id == "Exit")
 			{
 				activity.FinishAffinity();
 			}
-			else
+			else if (id != "Privacy Policy")
 			{
 				context.StartActivity(intent);
 			}

@@ -33,6 +33,7 @@ namespace App2
         private InterstitialAd interstitialAd;
         private AdView adView;
         StartAppAd ad;
+        Android.Content.Res.TypedArray imgs;
 
         void ShowBanner()
         {
@@ -80,7 +81,7 @@ namespace App2
 
 
             this.MenuInflater.Inflate(Resource.Menu.menu_image, bottomMenu);
-            Android.Content.Res.TypedArray imgs = null;
+            imgs = null;
             string T = this.Intent.GetStringExtra("type");
             if (T== "Attitude")
             { 
@@ -197,6 +198,12 @@ namespace App2
             navigationView.SetNavigationItemSelectedListener(this);
            ShowBanner();
 
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            imgs.Recycle();
         }
 
         /// <summary>
