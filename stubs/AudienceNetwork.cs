@@ -1,5 +1,5 @@
 // Stand-in for the Java side of the Audience Network SDK (an ad service), reached by the
-// binding in 002_ComFacebookAds through the JNI stand-in. No network: a load fills with a blank
+// binding in ComFacebookAds through the JNI stand-in. No network: a load fills with a blank
 // placeholder ad, unless a test has set NoFill, and what happens is written to the device log.
 using Android.Runtime;
 
