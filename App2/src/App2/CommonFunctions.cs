@@ -51,43 +51,43 @@ namespace App2
 			return true;
 		}
 
-		internal static Intent NavigationItemSelected(Context context,Intent intent,String id,Activity activity)
+		internal static Intent NavigationItemSelected(Context context,Intent intent,String title,Activity activity)
 		{
 			
 			// Drawer titles map to the "type" extra read in OnCreate; Ghazals and Inspirational
 			// send the differing values "Ghazal" and "Inspiration".
-			if (id=="Attitude")
+			if (title=="Attitude")
 			{
 				intent.PutExtra("type", "Attitude");
 			}
-			else if (id == "Romantic")
+			else if (title == "Romantic")
 			{
 				intent.PutExtra("type", "Romantic");
 			}
-			else if (id == "Sad")
+			else if (title == "Sad")
 			{
 				intent.PutExtra("type", "Sad");
 			}
-			else if (id == "Ghazals")
+			else if (title == "Ghazals")
 			{
 				intent.PutExtra("type", "Ghazal");
 			}
-			else if (id == "Inspirational")
+			else if (title == "Inspirational")
 			{
 				intent.PutExtra("type", "Inspiration");
 			}
-			else if (id == "Privacy Policy")
+			else if (title == "Privacy Policy")
 			{
 				context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://sample-app.example/privacy-policy")));
 			}
 
-			// Every id but Exit and Privacy Policy starts the passed intent, including unknown
+			// Every title but Exit and Privacy Policy starts the passed intent, including unknown
 			// titles, which start it with no type.
-			if (id == "Exit")
+			if (title == "Exit")
 			{
 				activity.FinishAffinity();
 			}
-			else if (id != "Privacy Policy")
+			else if (title != "Privacy Policy")
 			{
 				context.StartActivity(intent);
 			}
