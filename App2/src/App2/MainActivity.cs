@@ -151,7 +151,7 @@ namespace App2
                 {
                     // DCIM and DCIM/Camera are created before MediaStore inserts the image.
                     CheckDir();
-                    if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                    if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.M)
                     {
                         if (CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage) != Permission.Granted)
                         {   
@@ -174,7 +174,7 @@ namespace App2
                 else if (e.Item.TitleFormatted.ToString() == "Save")
                 {
                     CheckDir();
-                    if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                    if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.M)
                     {
                         if (CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage) != Permission.Granted)
                         {   
