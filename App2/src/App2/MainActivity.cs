@@ -74,32 +74,32 @@ namespace App2
             drawer.AddDrawerListener(toggle);
             toggle.SyncState();
 
-            Android.Support.V7.Widget.ActionMenuView bottomMenu1 = FindViewById<Android.Support.V7.Widget.ActionMenuView>(Resource.Id.bottom_menu);
+            Android.Support.V7.Widget.ActionMenuView bottomMenuView = FindViewById<Android.Support.V7.Widget.ActionMenuView>(Resource.Id.bottom_menu);
             PhotoView imageView = FindViewById<PhotoView>(Resource.Id.imageView1);
 
-            IMenu bottomMenu = bottomMenu1.Menu;
+            IMenu bottomMenu = bottomMenuView.Menu;
 
 
             this.MenuInflater.Inflate(Resource.Menu.menu_image, bottomMenu);
             imgs = null;
-            string T = this.Intent.GetStringExtra("type");
-            if (T== "Attitude")
+            string type = this.Intent.GetStringExtra("type");
+            if (type == "Attitude")
             { 
                 imgs = this.Resources.ObtainTypedArray(Resource.Array.Attitude);
             }
-            else if (T == "Romantic")
+            else if (type == "Romantic")
             {
                 imgs = this.Resources.ObtainTypedArray(Resource.Array.Romantic);
             }
-            else if (T == "Sad")
+            else if (type == "Sad")
             {
                 imgs = this.Resources.ObtainTypedArray(Resource.Array.Sad);
             }
-            else if (T == "Ghazal")
+            else if (type == "Ghazal")
             {
                 imgs = this.Resources.ObtainTypedArray(Resource.Array.Ghazal);
             }
-            else if (T == "Inspiration")
+            else if (type == "Inspiration")
             {
                 imgs = this.Resources.ObtainTypedArray(Resource.Array.Inspirational);
             }
@@ -107,35 +107,33 @@ namespace App2
             {
                 imgs = this.Resources.ObtainTypedArray(Resource.Array.Attitude);
             }
-            TextView hfval = FindViewById<TextView>(Resource.Id.textView1);
-            hfval.Text = this.Intent.GetStringExtra("id2");
+            TextView label = FindViewById<TextView>(Resource.Id.textView1);
+            label.Text = this.Intent.GetStringExtra("id2");
             // The "id2" extra must be digits, optionally prefixed "Image#"; "Image#3" gives index
             // 3, and a missing or non-numeric extra throws here.
-            var i = System.Convert.ToInt32(hfval.Text.Replace("Image#", ""));
+            var i = System.Convert.ToInt32(label.Text.Replace("Image#", ""));
             
             // GetResourceId returns -1 when the index is outside the array.
             Glide.With(this).Load(imgs.GetResourceId(i, -1)).Into(imageView);
      
             int interval = 0;
-            bottomMenu1.MenuItemClick += (sender, e) => {
+            bottomMenuView.MenuItemClick += (sender, e) => {
                 interval++;
                 CheckInterval(interval);
                 // The index is re-read from the label each click, so the label is the only store
                 // of the current position; writes below drop the "Image#" prefix, which the
                 // Replace tolerates.
-                i = System.Convert.ToInt32(hfval.Text.Replace("Image#", ""));
+                i = System.Convert.ToInt32(label.Text.Replace("Image#", ""));
                 // Buttons are matched by their displayed title, so these strings must equal the
                 // titles in menu_image.
                 if (e.Item.TitleFormatted.ToString() == "Forward") {
                     // Last valid index; with 10 images max is 9, and Forward does nothing once
                     // there.
                     var max = imgs.Length() - 1;
+                    if (i < max)
                     {
-                        if (i < max)
-                        {
-                            hfval.Text = (i + 1).ToString();
-                            Glide.With(this).Load(imgs.GetResourceId(i + 1, -1)).Into(imageView);
-                        }
+                        label.Text = (i + 1).ToString();
+                        Glide.With(this).Load(imgs.GetResourceId(i + 1, -1)).Into(imageView);
                     }
                 }
                 else if (e.Item.TitleFormatted.ToString() == "Back")
@@ -143,7 +141,7 @@ namespace App2
                     // Back stops at index 0.
                     if (i != 0)
                     {
-                        hfval.Text = (i - 1).ToString();
+                        label.Text = (i - 1).ToString();
                         Glide.With(this).Load(imgs.GetResourceId(i - 1, -1)).Into(imageView);
                     }
                 }
@@ -159,7 +157,7 @@ namespace App2
                             // press Share again after granting.
                             RequestPermissions(new string[] { Android.Manifest.Permission.WriteExternalStorage }, 1);
                         }
-                                                else
+                        else
                         {
                             ShareImage(imgs, i);
                         }
@@ -182,7 +180,7 @@ namespace App2
                             // granted.
                             RequestPermissions(new string[] { Android.Manifest.Permission.WriteExternalStorage }, 1);
                         }
-                                                else
+                        else
                         {
                             SaveImage(imgs, i);
                         }
