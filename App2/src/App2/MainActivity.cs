@@ -81,7 +81,6 @@ namespace App2
 
 
             this.MenuInflater.Inflate(Resource.Menu.menu_image, bottomMenu);
-            imgs = null;
             string type = this.Intent.GetStringExtra("type");
             if (type == "Attitude")
             { 
